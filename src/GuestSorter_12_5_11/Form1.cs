@@ -118,11 +118,11 @@ namespace GuestSorter12511 {
 
             int j, k = 0;
             CompareInfo myComparer = CultureInfo.InvariantCulture.CompareInfo;
-            for (i = 0; i < N - 1; i++) {
+            for (i = 0; i < N; i++) {
                 string sPiece1 = aGuests[i];
                 char[] c = { '.' };
                 string[] sPieces1 = sPiece1.Split(c);
-                string sPiece2 = aGuests[i + 1];
+                string sPiece2 = (i < N - 1) ? aGuests[i + 1] : "."; //The last entry closes its block too.
                 string[] sPieces2 = sPiece2.Split(c);
 
                 if (myComparer.Compare(sPieces1[0], sPieces2[0]) == 0
@@ -267,14 +267,14 @@ namespace GuestSorter12511 {
                 string ss = s.Substring(t - 4, 4); //Get number of pages
                 if (ss[0] == '>') { ss = ss.Substring(1,1); }
                 iNumberOfPages = Convert.ToInt32(ss);
+                countGuests();
+                countBots();
                 if (iPage >= iNumberOfPages - 1) {
                     ShowLoadingMsg(false);
                     iPage = 0;//Reset for next tabulation.
                     AnalyzeNow();
                     return;
                 }
-                countGuests();
-                countBots();
                 ShowLoadingMsg(true);
                 sNext = string.Format("{0}&sort_order=desc&show_mem=all&st={1}", u, ((++iPage) * 25));
                 Destination = sNext;
