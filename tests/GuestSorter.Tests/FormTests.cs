@@ -10,7 +10,7 @@ using GuestSorter12511;
 using GuestSorter12511.Properties;
 using Xunit;
 
-// Each test drives the real Form1 on a UI thread of its own, under Xvfb, as a user would:
+// Each test drives the real Form1 on the UI thread, under Xvfb, as a user would:
 // by its controls' names, its menu, and answers to its modal dialogs.
 public class FormTests {
     const string Home = "http://localhost:18080/";
@@ -93,7 +93,8 @@ public class FormTests {
     [Fact]
     public void CountGuestsNowSortsGuestsAndBotsAndSummarizes() {
         OnUi(() => {
-            ResetSettings(true);
+            ResetSettings(false, "http://forums.board-host.example/");
+            using (Answer<Configuration>(d => { Find<TextBox>(d, "textBoxHome").Text = Home; Find<Button>(d, "buttonOK").PerformClick(); }))
             using (Form1 f = Show()) {
                 RichTextBox info = Find<RichTextBox>(f, "Info"), guests = Find<RichTextBox>(f, "guestReportText");
                 Until(() => Summaries(info) == 1);
@@ -193,9 +194,9 @@ public class FormTests {
     }
 
     // Mono's Settings.Reset() saves nothing: each setting is set again.
-    static void ResetSettings(bool configUnwanted) {
+    static void ResetSettings(bool configUnwanted, string home = Home) {
         Settings stg = new Settings();
-        stg.Home = Home;
+        stg.Home = home;
         stg.Interval = "5";
         stg.ConfigUnwanted = configUnwanted;
         stg.Save();
