@@ -19,8 +19,9 @@ namespace Forum {
         static readonly string Footer = "<p>" + string.Concat(Enumerable.Repeat("Powered by Invision Power Board. ", 12)) + "</p>\n</body></html>\n";
 
         static void Main(string[] args) {
-            Start(args.Length > 0 ? args[0] : "sessions.txt", args.Length > 1 ? int.Parse(args[1]) : 8080);
-            Console.WriteLine("Forum stand-in listening on http://localhost:{0}/", args.Length > 1 ? args[1] : "8080");
+            int port = args.Length > 1 ? int.Parse(args[1]) : 8080;
+            Start(args.Length > 0 ? args[0] : "sessions.txt", port);
+            Console.WriteLine("Forum stand-in listening on http://localhost:{0}/", port);
             Thread.Sleep(Timeout.Infinite);
         }
 
