@@ -175,20 +175,22 @@ namespace GuestSorter12511 {
 
             AddInfo(dateStamp); dateStamp = "";
 
-            wbTxt = StripTags(wbTxt);
-            int t = wbTxt.IndexOf ("user(s) active");
-            ws = wbTxt.Substring(t - 5, 50);
-            while (ws[0] == '\t') { ws = ws.Substring(1); } //Jump past any leading tabs.
-            t = ws.IndexOf ("minutes");
-            ws = ws.Substring(0, t + 8);
-            AddInfo(ws);
+            if (!String.IsNullOrEmpty(wbTxt)) { //Empty when the list page was opened without the board index.
+                wbTxt = StripTags(wbTxt);
+                int t = wbTxt.IndexOf ("user(s) active");
+                ws = wbTxt.Substring(t - 5, 50);
+                while (ws[0] == '\t') { ws = ws.Substring(1); } //Jump past any leading tabs.
+                t = ws.IndexOf ("minutes");
+                ws = ws.Substring(0, t + 8);
+                AddInfo(ws);
 
-            t = wbTxt.IndexOf("guests");
-            ws2 = wbTxt.Substring(t - 5, 65);
-            t = ws2.IndexOf("members\n");
-            if (t > 0) { ws2 = ws2.Substring(0, t + 8); }
-            while (ws2[0] == '\t') { ws2 = ws2.Substring(1); } //Jump past any leading tabs.
-            AddInfo(ws2);
+                t = wbTxt.IndexOf("guests");
+                ws2 = wbTxt.Substring(t - 5, 65);
+                t = ws2.IndexOf("members\n");
+                if (t > 0) { ws2 = ws2.Substring(0, t + 8); }
+                while (ws2[0] == '\t') { ws2 = ws2.Substring(1); } //Jump past any leading tabs.
+                AddInfo(ws2);
+            }
             ws = ""; ws2 = ""; wbTxt = "";
 
             string s2 = string.Format("\tMaximum multiple sessions: {0}\n", MaxBlockCount);
@@ -423,6 +425,7 @@ namespace GuestSorter12511 {
                 if (theComponents[5].Length < 15) { theComponents[5] = theComponents[5] + "\t"; }
                 if (theComponents[0].Length < 20) { theComponents[0] = theComponents[0] + "\t"; }
                 theEntry = theComponents[0] + "\t" + theComponents[5] + "\t" + theComponents[10] + "\n";
+                if (N == aGuests.Length) { Array.Resize(ref aGuests, N * 2); } //Many guests over many pages.
                 aGuests[N++] = theEntry;
                 AddStringToGuestReport(theEntry);
                 n++; //Keep moving towards the end.
@@ -471,8 +474,7 @@ namespace GuestSorter12511 {
             //Find the first index of s and cut everything before it.
             int n = Info.Find(s);
             Info.Select(0, n);
-            Info.Cut();
-            Clipboard.Clear();
+            Info.SelectedText = ""; //Cut without touching the user's clipboard.
         }
 
         private void ColorTextGreen(string text) {

@@ -14,13 +14,13 @@ using Xunit;
 // by its controls' names, its menu, and answers to its modal dialogs.
 public class FormTests {
     const string Home = "http://localhost:18080/";
+    static readonly string SessionsFile = Path.GetTempFileName();
 
     static FormTests() {
         // The page engine (stubs/mono-webkit) and the forum (stubs/forum) stand-ins.
         Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
-        string sessions = Path.GetTempFileName();
-        File.WriteAllLines(sessions, Sessions());
-        Forum.Server.Start(sessions, 18080);
+        File.WriteAllLines(SessionsFile, Sessions());
+        Forum.Server.Start(SessionsFile, 18080);
         Thread ui = new Thread(() => { foreach (Action test in UiWork.GetConsumingEnumerable()) { test(); } }) { IsBackground = true };
         ui.SetApartmentState(ApartmentState.STA);
         ui.Start();
@@ -117,6 +117,42 @@ public class FormTests {
                 string bots = Find<RichTextBox>(f, "botReportText").Text;
                 Assert.Contains("Googlebot ( 66.249.66.1 )", bots);
                 Assert.Contains("MSN Bot ( 65.55.210.17 )", bots);
+            }
+        });
+    }
+
+    [Fact]
+    public void CountKeepsTheClipboardAndTakesManyGuestsAndAListOpenedByHand() {
+        OnUi(() => {
+            ResetSettings(true);
+            using (Form1 f = Show()) {
+                RichTextBox info = Find<RichTextBox>(f, "Info"), guests = Find<RichTextBox>(f, "guestReportText");
+                Until(() => Summaries(info) == 1);
+
+                // After 360 counts the oldest summary is cut; what the user copied stays.
+                Clipboard.SetText("copied by the user");
+                f.iNumRecords = 720;
+                Find<Button>(f, "button2").PerformClick();
+                Until(() => Summaries(info) == 2);
+                Assert.DoesNotContain("Rule of thumb", info.Text);
+                Assert.Equal("copied by the user", Clipboard.GetText());
+
+                try {
+                    // More than 500 guests, over 21 pages.
+                    File.WriteAllLines(SessionsFile, Enumerable.Range(0, 501).Select(i => "Guest\t60.7.0." + i + "\tSearching"));
+                    Find<Button>(f, "button2").PerformClick();
+                    Until(() => Summaries(info) == 3);
+                    Assert.Contains("501 sessions", guests.Text);
+
+                    // The online list opened by hand, with no board index read for it.
+                    File.WriteAllLines(SessionsFile, Sessions().Take(25));
+                    Find<WebBrowser>(f, "webBrowser1").Navigate(Home + "index.php?act=Online&CODE=listall&sort_key=click");
+                    Until(() => Summaries(info) == 4);
+                    Assert.Contains("\t10 sessions", guests.Text);
+                }
+                finally {
+                    File.WriteAllLines(SessionsFile, Sessions());
+                }
             }
         });
     }
