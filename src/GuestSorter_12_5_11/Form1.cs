@@ -371,14 +371,6 @@ namespace GuestSorter12511 {
             }
         }
 
-        private enum WebbrowserReadyState : int {
-            Uninitialized = 0,
-            Loading = 1,
-            Loaded = 2,
-            Interactive = 3,
-            Complete = 4
-        }
-
         private void Info_TextChanged(object sender, EventArgs e) {
 
         }
