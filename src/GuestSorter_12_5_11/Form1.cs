@@ -302,17 +302,17 @@ namespace GuestSorter12511 {
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e) {
             int actW = 300, actH = 150;
             string actT = "About";
-            GuestSorter12511.Properties.Settings st12510 = new GuestSorter12511.Properties.Settings();
-            string mymsg12510 = String.Format(" Guest Sorter Version {1}{0} {2}{0}{0} Developer: Jan Example{0} admin jex at http://forums.board-host.example {0} jan.example@mail.example",
-                nl, st12510.Version,st12510.BuildDate);
-            UpMyDialog(actW, actH, actT, mymsg12510);
+            GuestSorter12511.Properties.Settings settings = new GuestSorter12511.Properties.Settings();
+            string msg = String.Format(" Guest Sorter Version {1}{0} {2}{0}{0} Developer: Jan Example{0} admin jex at http://forums.board-host.example {0} jan.example@mail.example",
+                nl, settings.Version,settings.BuildDate);
+            UpMyDialog(actW, actH, actT, msg);
         }
 
         private void overviewToolStripMenuItem_Click(object sender, EventArgs e) {
             int actW = 300, actH =355;
             string actT = "Information";
-            string mymsg12510 = String.Format("This simple browser will periodically tabulate and sort the Guests and bots (spiders) visitng the forum.{0}{0}It's not designed to do anything else and doesn't have much in the way of security.{0}{0}You can uninstall it via Control Panel Add/Remove.{0}{0}If your forum seems bogged down, or you notice an unusually large number of user(s) active in the past 15 minutes, then this utility will be useful in showing you the blocks of IPs with large numbers of sessions.{0}{0}Blocks of 3 to 9 sessions are shown in bold green; blocks of 10 or more are shown in bold red.{0}{0}I will add an option to write the summary (the pale yellow section) to a log, if anyone requests that.", nl);
-            UpMyDialog(actW, actH, actT, mymsg12510); 
+            string msg = String.Format("This simple browser will periodically tabulate and sort the Guests and bots (spiders) visitng the forum.{0}{0}It's not designed to do anything else and doesn't have much in the way of security.{0}{0}You can uninstall it via Control Panel Add/Remove.{0}{0}If your forum seems bogged down, or you notice an unusually large number of user(s) active in the past 15 minutes, then this utility will be useful in showing you the blocks of IPs with large numbers of sessions.{0}{0}Blocks of 3 to 9 sessions are shown in bold green; blocks of 10 or more are shown in bold red.{0}{0}I will add an option to write the summary (the pale yellow section) to a log, if anyone requests that.", nl);
+            UpMyDialog(actW, actH, actT, msg); 
         }
         // So, define a small MyDialog class, accepting the width and height.
         private void UpMyDialog(int w, int h, string t, string Msg) {
