@@ -116,7 +116,7 @@ namespace GuestSorter12511 {
             Array.Sort(aGuests, 0, N);
             ClearGuests();
 
-            int j, k = 0;
+            int k = 0;
             CompareInfo myComparer = CultureInfo.InvariantCulture.CompareInfo;
             for (i = 0; i < N; i++) {
                 string sPiece1 = aGuests[i];
@@ -154,8 +154,6 @@ namespace GuestSorter12511 {
                         AddStringToGuestReport(s);
                     }
                     SetColorInGuestReport(Color.Black);
-                    k = i + 1;
-                    iBlock = 1; //with the ith completely accounted for, we have iBlock=1 for the next addition
                     k = i + 1;
                     iBlock = 1; //with the ith completely accounted for, we have iBlock=1 for the next addition
                 }
